@@ -1,0 +1,20 @@
+using System;
+using Microsoft.Win32;
+using System.IO;
+
+//
+// pour resoudre le pb des Dll CLR dans le global cache
+// je charge la DLL PdfSharp depuis le dossier de l'application
+//
+public class AssemblyResolver
+{
+    public static System.Reflection.Assembly MyResolveEventHandler(Object sender, ResolveEventArgs args)
+    {
+        return System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "pdfsharp.dll"));
+    }
+
+    public static void LoadTheDLL()
+    {
+        AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(MyResolveEventHandler);
+    }
+}
