@@ -25,13 +25,14 @@ public class PdfFileTools
         // je cree une page Pdf en premiere position:
         PdfPage pdfPage1 = pdfDoc.InsertPage(0);
         // je defini sa taille selon la page 1:
-        if (pdfDoc.PageCount == 0)
+        if (pdfDoc.PageCount == 1)
         {
             pdfPage1.Size = PdfSharp.PageSize.A1;
         }
         else
         {
-            pdfPage1.Size = pdfDoc.Pages[0].Size;
+            pdfPage1.Width = pdfDoc.Pages[1].Width;
+            pdfPage1.Height = pdfDoc.Pages[1].Height;
         }
 
         // je arrange pour que la frame fasse 80% de la page en largeur et 50% en hauteur:
@@ -50,7 +51,7 @@ public class PdfFileTools
         PdfSharp.Drawing.XGraphics gx = XGraphics.FromPdfPage(pdfPage1);
 
         // je cree une police fonte 14 grasse:
-        XFont xf = new XFont("Arial", 14, XFontStyle.Bold); // arial fonte 14
+        XFont xf = new XFont("Arial", 14, XFontStyleEx.Bold); // arial fonte 14
 
         // j'ecris dans la premiere page:
         XTextFormatter tf; // ecrit dans l'objet gx

@@ -10,7 +10,7 @@ public class AssemblyResolver
 {
     public static System.Reflection.Assembly MyResolveEventHandler(Object sender, ResolveEventArgs args)
     {
-        return System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "pdfsharp.dll"));
+        return System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), new System.Reflection.AssemblyName(args.Name).Name + ".dll"));
     }
 
     public static void LoadTheDLL()

@@ -24,15 +24,16 @@ public class PdfFileTools{
       string leTexte;
       XRect rect;
       PdfPage page = pdfDoc.InsertPage(0);
-      if(pdfDoc.PageCount == 0){
+      if(pdfDoc.PageCount == 1){
 		  page.Size = PageSize.A1;
       }else{
-		  page.Size = pdfDoc.Pages[0].Size;
+		  page.Width = pdfDoc.Pages[1].Width;
+		  page.Height = pdfDoc.Pages[1].Height;
       }
       page.Orientation =PageOrientation.Landscape;
       XGraphics gfx = XGraphics.FromPdfPage(page);
       // Create a font
-      XFont font = new XFont("Arial", 14, XFontStyle.Bold);
+      XFont font = new XFont("Arial", 14, XFontStyleEx.Bold);
 
       tf = new XTextFormatter(gfx);
       //Position des éléments
