@@ -63,5 +63,7 @@ public class PdfFileToolsTests
         System.Reflection.Assembly asm = AssemblyResolver.MyResolveEventHandler(null, new ResolveEventArgs(name));
         Assert.Equal("PdfSharp", asm.GetName().Name);
         Assert.Equal(Path.GetDirectoryName(typeof(PdfFileTools).Assembly.Location), Path.GetDirectoryName(asm.Location));
+        // une assembly sans fichier dans le dossier: null, pas d'exception
+        Assert.Null(AssemblyResolver.MyResolveEventHandler(null, new ResolveEventArgs("Absente")));
     }
 }

@@ -10,7 +10,9 @@ public class AssemblyResolver
 {
     public static System.Reflection.Assembly MyResolveEventHandler(Object sender, ResolveEventArgs args)
     {
-        return System.Reflection.Assembly.LoadFile(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), new System.Reflection.AssemblyName(args.Name).Name + ".dll"));
+        string dllPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), new System.Reflection.AssemblyName(args.Name).Name + ".dll");
+        // pas de fichier: null, le runtime continue sans
+        return System.IO.File.Exists(dllPath) ? System.Reflection.Assembly.LoadFile(dllPath) : null;
     }
 
     public static void LoadTheDLL()
