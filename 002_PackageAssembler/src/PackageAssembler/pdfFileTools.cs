@@ -38,8 +38,8 @@ public class PdfFileTools{
       tf = new XTextFormatter(gfx);
       //Position des éléments
       double m = 72/25.4;
-      double lX = page.Width * 0.35277777777777775;
-      double lY = page.Height  * 0.35277777777777775;
+      double lX = page.Width * (25.4 / 72);
+      double lY = page.Height  * (25.4 / 72);
       double xM = lX * 0.20;
       double yM = xM ;
       XUnit x = XUnit.FromMillimeter(xM);
